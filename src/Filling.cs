@@ -316,6 +316,10 @@ namespace gkglPresenter {
 			// Setting DataSource to null first makes the list box rebind, because the same List
 			// instance would not refresh it.
 			objlist.DataSource = null;
+			// Mono selects the list's remembered position again on rebinding, and throws when the
+			// list has shrunk below it, so that position is brought back into the list first.
+			var cm = (CurrencyManager)objlist.BindingContext[polygons];
+			if (cm.Position >= polygons.Count) cm.Refresh();
 			objlist.DataSource = polygons;
 		}
 
@@ -405,7 +409,7 @@ namespace gkglPresenter {
 				p.Mark = true;
 				// Selecting a polygon applies the current fill, texture and bitmap settings to it.
 				p.Fill = cbfillpoly.Checked;
-				p.Textured = cbtexpoly.Checked;
+				p.Textured = cbfillpoly.Checked && cbtexpoly.Checked;
 				p.Bmp = getBitmap(bmpsource.Text);
 				redraw();
 			}
