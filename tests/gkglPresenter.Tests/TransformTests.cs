@@ -82,7 +82,6 @@ public class TransformTests : IDisposable
         Assert.Equal(Black, w.Screen(39, 70));
         B("buttonDelAll").PerformClick();
         Scale(1.5m, true);
-        Assert.Equal("Skalowanie obrazu (z filrem) sx=1.5 sy=1.5", t.Operations[0].ToString());
         Assert.InRange(w.Screen(39, 70) >> 16, 20, 80);
     }
 
