@@ -107,6 +107,22 @@ public class TransformTests : IDisposable
     }
 
     [Fact]
+    public void CurveTakesItsPointsInAnyOrderAndLeavesOutBadRows()
+    {
+        Window.Answer<FilterXDialog>(d => {
+            var g = Window.Get<DataGridView>(d, "dgv");
+            g[0, 0].Value = "255";
+            g[1, 0].Value = "0";
+            g[0, 1].Value = "0";
+            g[1, 1].Value = "255";
+            g.Rows.Add("x", "10");
+        }, B("buttonRGB").PerformClick);
+        Assert.Equal("Filtr R+G+B [(255, 0)(0, 255)]", t.Operations[0].ToString());
+        Assert.Equal(Black, w.Screen(100, 70));
+        Assert.Equal(White, w.Screen(100, 120));
+    }
+
+    [Fact]
     public void MatrixFilterOfOnesBlurs()
     {
         Window.Answer<MatrixDialog>(d => { }, B("buttonFM").PerformClick);
@@ -124,6 +140,17 @@ public class TransformTests : IDisposable
         }, B("buttonFM").PerformClick);
         Assert.Equal(White, w.Screen(59, 70));
         Assert.Equal(Black, w.Screen(140, 70));
+    }
+
+    [Fact]
+    public void MatrixFilterDividesByTheGivenDivisorAndAddsI0()
+    {
+        Window.Answer<MatrixDialog>(d => {
+            Window.Get<NumericUpDown>(d, "nDiv").Value = 3;
+            Window.Get<NumericUpDown>(d, "nI0").Value = 100;
+        }, B("buttonFM").PerformClick);
+        Assert.Equal(0x646464, w.Screen(100, 120));
+        Assert.Equal(White, w.Screen(100, 59));
     }
 
     [Fact]
