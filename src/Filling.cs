@@ -190,16 +190,19 @@ namespace gkglPresenter {
 		void img_MouseDown(object sender, MouseEventArgs e) {
 			// A right press sets mousekey to exactly 1 and clears the other bits, so the checks
 			// for mousekey == 1 mean only the right button is down.
-			if (e.Button == MouseButtons.Right)
+			// Under Mono e.Button carries every button that is down, not only the one just pressed,
+			// so a right button already held (bit 1) is taken out to see the new press as on .NET.
+			var button = (mousekey & 1) == 1 ? e.Button & ~MouseButtons.Right : e.Button;
+			if (button == MouseButtons.Right)
 				mousekey = 1;
-			if (e.Button == MouseButtons.Left)
+			if (button == MouseButtons.Left)
 				mousekey |= 2;
-			if (e.Button == MouseButtons.Middle)
+			if (button == MouseButtons.Middle)
 				mousekey |= 4;
 			markstartx = e.X;
 			markstarty = e.Y;
 			
-			if (e.Button == MouseButtons.Left && cbMark.Checked) {
+			if (button == MouseButtons.Left && cbMark.Checked) {
 				markRect.X = e.X;
 				markRect.Y = e.Y;
 				markRect.Width = 0;

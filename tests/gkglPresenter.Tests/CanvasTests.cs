@@ -156,6 +156,22 @@ public class CanvasTests : System.IDisposable
     }
 
     [Fact]
+    public void RightHeldWithASecondPressInflatesTheClippingRectangle()
+    {
+        w.Check("bcut", true);
+        var r = Window.Get<Rectangle>(w.Filling, "clippingrect");
+        // As Mono raises them: the second press carries both buttons.
+        var both = MouseButtons.Right | MouseButtons.Left;
+        w.Raise("MouseDown", MouseButtons.Right, 300, 300);
+        w.Raise("MouseDown", both, 300, 300);
+        w.Raise("MouseMove", both, 330, 320);
+        w.Raise("MouseUp", both, 330, 320);
+        Window.Pump();
+        Assert.Equal(Rectangle.Inflate(r, 30, 20), Window.Get<Rectangle>(w.Filling, "clippingrect"));
+        Assert.Equal(Red, Window.Frame(r.Left - 30, r.Top + 5));
+    }
+
+    [Fact]
     public void MarkingTakesTheLeftDragAndNoClicks()
     {
         w.Check("cbMark", true);

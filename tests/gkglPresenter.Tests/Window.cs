@@ -49,7 +49,7 @@ public class Window : IDisposable
         }
     }
 
-    void Raise(string ev, MouseButtons b, int x, int y)
+    public void Raise(string ev, MouseButtons b, int x, int y)
     {
         typeof(Control).GetMethod("On" + ev, BindingFlags.NonPublic | BindingFlags.Instance)
             .Invoke(Img, new object[] { new MouseEventArgs(b, 1, x, y, 0) });
