@@ -60,6 +60,13 @@ public class CanvasTests : System.IDisposable
     }
 
     [Fact]
+    public void DefaultSettingsTextureWithTheWhitePlaceholder()
+    {
+        w.Polygon(50, 50, 150, 50, 150, 150, 50, 150);
+        Assert.Equal(White, Window.Frame(100, 100));
+    }
+
+    [Fact]
     public void RightDragWhileDrawingAddsPoints()
     {
         w.Click(MouseButtons.Left, 50, 50);
