@@ -229,7 +229,7 @@ namespace gkglPresenter {
 			}
 			else if (e.Button == MouseButtons.Left || e.Button == MouseButtons.Middle) {
 				if (mode == 0) {
-					objlist.SelectedIndex = -1;
+					setselection(-1);
 					mode = 1; 
 					// Fill without texture gives a flat fill, fill with texture gives a bitmap
 					// fill, and anything else gives an outline polygon in the chosen colour.
@@ -318,12 +318,29 @@ namespace gkglPresenter {
 		void refreshlistbox() {
 			// Setting DataSource to null first makes the list box rebind, because the same List
 			// instance would not refresh it.
+			// Rebinding selects the list's remembered position, so the handler is off until the
+			// polygon that was selected is selected again.
+			var sel = objlist.SelectedItem as Polygon;
+			objlist.SelectedIndexChanged -= objlist_SelectedIndexChanged;
 			objlist.DataSource = null;
 			// Mono selects the list's remembered position again on rebinding, and throws when the
 			// list has shrunk below it, so that position is brought back into the list first.
 			var cm = (CurrencyManager)objlist.BindingContext[polygons];
 			if (cm.Position >= polygons.Count) cm.Refresh();
 			objlist.DataSource = polygons;
+			setselection(polygons.IndexOf(sel));
+		}
+		/// <summary>
+		/// Selects row i (-1 for none) without the handler, which would put the current settings on
+		/// the polygon of a row that the user did not pick.
+		/// </summary>
+		void setselection(int i) {
+			objlist.SelectedIndexChanged -= objlist_SelectedIndexChanged;
+			objlist.SelectedIndex = i;
+			// Under Mono -1 moves the list's currency position to row 0, which selects that row;
+			// from there a second -1 is kept.
+			objlist.SelectedIndex = i;
+			objlist.SelectedIndexChanged += objlist_SelectedIndexChanged;
 		}
 
 		Bitmap getMarkRectBmp() {

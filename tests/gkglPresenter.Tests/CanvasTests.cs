@@ -32,6 +32,19 @@ public class CanvasTests : System.IDisposable
     }
 
     [Fact]
+    public void StartingAPolygonLeavesTheOthersAsTheyWere()
+    {
+        w.Check("cbfillpoly", false);
+        w.Polygon(50, 50, 150, 50, 150, 150, 50, 150);
+        w.Check("cbfillpoly", true);
+        w.Check("cbtexpoly", false);
+        w.Polygon(200, 200, 300, 200, 300, 300);
+        Select(1);
+        w.Click(MouseButtons.Left, 400, 50);
+        Assert.Equal(Black, Window.Frame(100, 100));
+    }
+
+    [Fact]
     public void FilledPolygonCoversItsInside()
     {
         w.Check("cbtexpoly", false);
