@@ -48,7 +48,7 @@ namespace gkglPresenter
 
             dgv.Rows.Add((int)mSize.Value);
 
-            genBlur.PerformClick();
+            genBlur_Click(genBlur, EventArgs.Empty);
         }
 
         private void MatrixDialog_Load(object sender, EventArgs e)
