@@ -314,7 +314,7 @@ namespace gkglPresenter {
 			// openFileDialog
 			// 
 			this.openFileDialog.Filter = "Images|*.bmp;*.jpg;*.png|All files|*.*";
-			this.openFileDialog.InitialDirectory = @"\.";
+			this.openFileDialog.InitialDirectory = ".";
 			// 
 			// cbMark
 			// 
