@@ -298,6 +298,7 @@ namespace gkglPresenter {
 			var d = new ColorForm(bcolor.BackColor);
 			if (d.ShowDialog() == DialogResult.OK)
 				setbcolor(d.Color);
+			d.Dispose();
 		}
 		void drawsite() {
 			int step = (int)sitepix.Value;
@@ -357,7 +358,9 @@ namespace gkglPresenter {
 		void drawTransforms(Graphics g, ref Bitmap bmp) { 
 			var ops = tform.Operations;
 			foreach (var op in ops) {
+				var prev = bmp;
 				bmp = op.Do(bmp);
+				prev.Dispose();
 			}
 			var rw = markRect.Right - markRect.Left;
 			var rh = markRect.Bottom - markRect.Top;
@@ -387,6 +390,8 @@ namespace gkglPresenter {
 				GKGL.Swap();
 				if(bmp != null) drawTransforms(g, ref bmp);
 				tform.DrawHistogram(bmp);
+				// DrawHistogram leaves the bitmap locked.
+				if (bmp != null) { GKGL.UnlockBitmap(bmp); bmp.Dispose(); }
 			} else {
 				GKGL.Swap();
 			}
@@ -394,6 +399,8 @@ namespace gkglPresenter {
 			var pen = new Pen(Color.Cyan);
 			pen.DashStyle = DashStyle.Dash;
 			g.DrawRectangle(pen, markRect);
+			pen.Dispose();
+			g.Dispose();
 
 			GKGL.ReleaseImgs();
 			

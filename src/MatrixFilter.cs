@@ -19,7 +19,9 @@ namespace gkglPresenter
         public Bitmap Do(Bitmap bmp)
         {
             Bitmap b = (Bitmap)bmp.Clone();
+            var clone = b;
             GKGL.MatrixFilter(ref b, matrix, d, i0);
+            clone.Dispose();
             return b;
         }
 

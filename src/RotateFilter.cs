@@ -15,7 +15,9 @@ namespace gkglPresenter
         public Bitmap Do(Bitmap bmp)
         {
             Bitmap b = (Bitmap)bmp.Clone();
+            var clone = b;
             GKGL.RotateImg(ref b, angle);
+            clone.Dispose();
             return b;
         }
 

@@ -17,10 +17,12 @@ namespace gkglPresenter
         public Bitmap Do(Bitmap bmp)
         {
             Bitmap b = (Bitmap)bmp.Clone();
+            var clone = b;
             // The flag chooses between filtered and plain scaling; both replace the clone, never
             // the input bitmap.
             if (iswei) GKGL.ScaleFilterImg(ref b, sx, sy);
             else GKGL.ScaleImg(ref b, sx, sy);
+            clone.Dispose();
             return b;
         }
         public override string ToString()

@@ -51,6 +51,7 @@ namespace gkglPresenter
                 f.SetPar(new object[] { td.XTranslate, td.YTranslate });
                 operStack.Items.Add(f);
             }
+            td.Dispose();
             // Repaints whether or not the dialog was accepted.
             filling.Invalidate();
         }
@@ -64,6 +65,7 @@ namespace gkglPresenter
                 f.SetPar(new object[] { sd.XScale, sd.YScale, sd.IsWeiman });
                 operStack.Items.Add(f);
             }
+            sd.Dispose();
             filling.Invalidate();
         }
 
@@ -76,6 +78,7 @@ namespace gkglPresenter
                 f.SetPar(new object[] { rd.Angle });
                 operStack.Items.Add(f);
             }
+            rd.Dispose();
             filling.Invalidate();
         }
 
@@ -88,6 +91,7 @@ namespace gkglPresenter
                 f.SetPar(new object[] { fd.Points });
                 operStack.Items.Add(f);
             }
+            fd.Dispose();
             filling.Invalidate();
         }
 
@@ -100,6 +104,7 @@ namespace gkglPresenter
                 f.SetPar(new object[] { fd.Points });
                 operStack.Items.Add(f);
             }
+            fd.Dispose();
             filling.Invalidate();
         }
 
@@ -112,6 +117,7 @@ namespace gkglPresenter
                 f.SetPar(new object[] { fd.Points });
                 operStack.Items.Add(f);
             }
+            fd.Dispose();
             filling.Invalidate();
         }
 
@@ -124,6 +130,7 @@ namespace gkglPresenter
                 f.SetPar(new object[] { fd.Points });
                 operStack.Items.Add(f);
             }
+            fd.Dispose();
             filling.Invalidate();
         }
 
@@ -137,6 +144,7 @@ namespace gkglPresenter
                 f.SetPar(new object[] { md.GetMatrix(), md.D, md.I0 });
                 operStack.Items.Add(f);
             }
+            md.Dispose();
             filling.Invalidate();
         }
 

@@ -19,7 +19,9 @@ namespace gkglPresenter
             // The work is done on a clone, so the bitmap passed in stays unchanged and earlier
             // steps can be run again.
             Bitmap b = (Bitmap)bmp.Clone();
+            var clone = b;
             GKGL.TranslateImg(ref b, dx, dy);
+            clone.Dispose();
             return b;
         }
 
