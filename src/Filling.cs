@@ -16,7 +16,7 @@ namespace gkglPresenter {
 			bool textured = false;
 			bool marked = false;
 
-			public Bitmap Bmp { set { bmp = value; } }
+			public Bitmap Bmp { set { if (bmp != null) bmp.Dispose(); bmp = value; } }
 			public bool Mark { set { marked = value; } }
 			public Color Color { 
 				get { return Color.FromArgb(color); }
