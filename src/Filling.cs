@@ -181,6 +181,7 @@ namespace gkglPresenter {
 				markRect.Width = e.X - markRect.X;
 				markRect.Height = e.Y - markRect.Y;
 				markend = 1;
+				mousekey = 0;
 				redraw();
 			} else { 
 				mousekey = 0; refreshlistbox(); 
