@@ -1,4 +1,5 @@
 using System.Drawing;
+using System.Drawing.Imaging;
 using System.IO;
 using System.Windows.Forms;
 using Xunit;
@@ -70,6 +71,17 @@ public class CanvasTests : System.IDisposable
         Assert.Equal(0x00ff00, Window.Frame(62, 61));
         Assert.Equal(0x0000ff, Window.Frame(61, 62));
         Assert.Equal(0xffff00, Window.Frame(62, 62));
+        // A palette picture (an 8-bit BMP) textures too.
+        var indexed = Path.Combine(Path.GetTempPath(), "gkgl-indexed.bmp");
+        using (var b = new Bitmap(2, 2, PixelFormat.Format8bppIndexed)) {
+            var palette = b.Palette;
+            palette.Entries[0] = Color.Red;
+            b.Palette = palette;
+            b.Save(indexed, ImageFormat.Bmp);
+        }
+        w.C<TextBox>("bmpsource").Text = indexed;
+        w.Polygon(200, 41, 280, 41, 280, 121);
+        Assert.Equal(Red, Window.Frame(270, 60));
     }
 
     [Fact]
