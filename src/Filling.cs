@@ -82,8 +82,8 @@ namespace gkglPresenter {
 				if (points.Count == 0) return;
 				if (fill == true && textured == false) drawfill();
 				else if (fill == true && textured == true) drawtextured();
-				else if (points.Count == 1) { var p = points[0]; GKGL.Line(p.X, points[0].Y, points[0].X, points[0].Y, color); }
-				else if (points.Count == 2) { var p = points[0]; GKGL.Line(p.X, points[0].Y, points[1].X, points[1].Y, color); }
+				else if (points.Count == 1) { var p = points[0]; GKGL.Line(p.X, p.Y, p.X, p.Y, color); }
+				else if (points.Count == 2) { var p = points[0]; GKGL.Line(p.X, p.Y, points[1].X, points[1].Y, color); }
 				else drawnormal();
 				if (marked == true) drawpoints();
 			}
