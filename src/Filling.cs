@@ -216,7 +216,7 @@ namespace gkglPresenter {
 			// The picture is copied into a 32-bit bitmap: under Mono, libgdiplus cannot lock a palette
 			// image (8-bit BMP, palette PNG) as 32bpp PArgb for the texture fill and throws while
 			// drawing. The copy also lets the file go.
-			try { using (var i = Image.FromFile(bmpsource.Text)) return new Bitmap(i); }
+			try { using (var i = Image.FromFile(s)) return new Bitmap(i); }
 			catch (Exception) { return new Bitmap(32, 32); }
 		}
 		void img_MouseClick(object _sender, MouseEventArgs e) {
