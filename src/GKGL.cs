@@ -187,9 +187,8 @@ namespace gkglPresenter
             // The stride is width*4 because the pixels are 32-bit; a 100-pixel-wide capture has
             // rows 400 bytes apart. The Bitmap wraps the native buffer without copying it, so that
             // memory must outlive the returned bitmap.
-            Bitmap bmp = new Bitmap(ip.width, ip.height, ip.width * 4,
-                System.Drawing.Imaging.PixelFormat.Format32bppPArgb, ip.bits);
-            return bmp;
+            return new Bitmap(ip.width, ip.height, ip.width * 4,
+                PixelFormat.Format32bppPArgb, ip.bits);
         }
 
         [DllImport("gkgl.dll")]
