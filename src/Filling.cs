@@ -98,8 +98,8 @@ namespace gkglPresenter {
 				var s = new StringBuilder("[");
 				foreach (var p in points)
 					s.Append(p.X + ", " + p.Y + "; ");
-				// This removes the trailing "; "; with no points it would cut the opening bracket,
-				// giving "" before "]" is added.
+				// This removes the trailing "; "; with no points it would throw, but a polygon gets its
+				// first point before the list shows it.
 				s.Remove(s.Length - 2, 2);
 				s.Append("]");
 				return s.ToString();
